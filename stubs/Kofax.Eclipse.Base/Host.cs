@@ -34,6 +34,7 @@ namespace Kofax.Eclipse.Base
 	{
 		public readonly List<IDocument> Documents = new List<IDocument>();
 		public Batch(string name, int indexFieldCount) { Name = name; IndexFieldCount = indexFieldCount; }
+		public IJob Job { get; set; }
 		public string Name { get; private set; }
 		public int DocumentCount { get { return Documents.Count; } }
 		public IDocument GetDocument(int number) { return Documents[number - 1]; }

@@ -35,6 +35,8 @@ namespace Kofax.Eclipse.Base
 
 	public interface IBatch
 	{
+		/// <summary>The job the batch belongs to: its index fields' labels.</summary>
+		IJob Job { get; }
 		string Name { get; }
 		int DocumentCount { get; }
 		/// <summary>1-based.</summary>

@@ -97,7 +97,7 @@ namespace CB_Folder_3._3.Dialogs
 			CB_Folder.CB_Exporter.Utilities.Deserialize(exporter, m_ExporterSettings);
 			exporter.Setup(
 				m_Exporters, m_Job, m_IndexFieldNames, m_ReleaseData, m_LicenseData,
-				FullTextFileLevel == FolderSettings.FileLevel.Document ? FolderSettings.ImageLevel.Document : FolderSettings.ImageLevel.Page);
+				FullTextFileLevel == FolderSettings.FullTextLevel.Document ? FolderSettings.ImageLevel.Document : FolderSettings.ImageLevel.Page);
 			CB_Folder.CB_Exporter.Utilities.Serialize(exporter, ref m_ExporterSettings);
 		}
 
@@ -368,7 +368,7 @@ namespace CB_Folder_3._3.Dialogs
 			{
 				CB_Folder.CB_Exporter.Utilities.Deserialize((CB_Folder.CB_Exporter.ICBExporter)lstFullTextFileType.SelectedItem, m_ExporterSettings);
 				string fileName =
-					(FullTextFileLevel == FolderSettings.FileLevel.Document) ?
+					(FullTextFileLevel == FolderSettings.FullTextLevel.Document) ?
 					EvaluateDocumentFullTextName.Instance.Evaluate(EvaluateDocumentFullTextName.Instance.Normalize(txtFullTextFileName.Text), "Batch001", m_SetupStart, 12345, 456, 789, System.DateTime.Now, m_IndexFieldValues, "Original File Name", 2, ((CB_Folder.CB_Exporter.ICBExporter)lstFullTextFileType.SelectedItem).DefaultExtension) :
 					EvaluatePageFullTextName.Instance.Evaluate(EvaluatePageFullTextName.Instance.Normalize(txtFullTextFileName.Text), "Batch001", m_SetupStart, 12345, 456, 789, System.DateTime.Now, m_IndexFieldValues, 135, "Original File Name", 2, ((CB_Folder.CB_Exporter.ICBExporter)lstFullTextFileType.SelectedItem).DefaultExtension);
 				txtSampleFullTextFileName.Text = string.IsNullOrEmpty(fileName) ? fileName : (".../" + fileName);
@@ -391,7 +391,7 @@ namespace CB_Folder_3._3.Dialogs
 			rel.Offset(grpFullTextFile.Location);
 			// The menu choice follows the same level test as UpdateSampleFullText, so the
 			// placeholders offered match the evaluator in use.
-			if (FullTextFileLevel == FolderSettings.FileLevel.Document)
+			if (FullTextFileLevel == FolderSettings.FullTextLevel.Document)
 			{
 				popupMenuDocumentFullText.ShowPopup(PointToScreen(rel));
 			}
@@ -553,7 +553,7 @@ namespace CB_Folder_3._3.Dialogs
 							HighSpeed, NoList,
 							log);
 					}
-					else if (CB_Folder.Destination.Protocol.FtpSE == Protocol)
+					else if (CB_Folder.Destination.Protocol.FtpsExplicit == Protocol)
 					{
 						dest = new CB_Folder.Destination.FTPS.DestRebexFtps(
 							Host, Timeout, Port, UserName, Password, Rebex.Net.SslMode.Explicit, SslAllowedVersions,
@@ -561,7 +561,7 @@ namespace CB_Folder_3._3.Dialogs
 							HighSpeed, NoList,
 							log);
 					}
-					else if (CB_Folder.Destination.Protocol.FtpSI == Protocol)
+					else if (CB_Folder.Destination.Protocol.FtpsImplicit == Protocol)
 					{
 						dest = new CB_Folder.Destination.FTPS.DestRebexFtps(
 							Host, Timeout, Port, UserName, Password, Rebex.Net.SslMode.Implicit, SslAllowedVersions,
@@ -569,7 +569,7 @@ namespace CB_Folder_3._3.Dialogs
 							HighSpeed, NoList,
 							log);
 					}
-					else if (CB_Folder.Destination.Protocol.SFtp == Protocol)
+					else if (CB_Folder.Destination.Protocol.Sftp == Protocol)
 					{
 						dest = new CB_Folder.Destination.SFTP.DestRebexSftp(
 							Host, Timeout, Port, UserName, UsePassword, Password, KeyFileName,
@@ -636,14 +636,14 @@ namespace CB_Folder_3._3.Dialogs
 			switch (Protocol)
 			{
 				case CB_Folder.Destination.Protocol.Ftp:
-				case CB_Folder.Destination.Protocol.FtpSE:
-				case CB_Folder.Destination.Protocol.FtpSI:
+				case CB_Folder.Destination.Protocol.FtpsExplicit:
+				case CB_Folder.Destination.Protocol.FtpsImplicit:
 					foreach (Rebex.Net.FtpProxyType proxyType in System.Enum.GetValues(typeof(Rebex.Net.FtpProxyType)))
 					{
 						lstProxyType.Properties.Items.Add(proxyType.ToString());
 					}
 					break;
-				case CB_Folder.Destination.Protocol.SFtp:
+				case CB_Folder.Destination.Protocol.Sftp:
 					foreach (Rebex.Net.ProxyType proxyType in System.Enum.GetValues(typeof(Rebex.Net.ProxyType)))
 					{
 						lstProxyType.Properties.Items.Add(proxyType.ToString());

@@ -72,6 +72,37 @@ namespace CB_Folder.CB_Exporter.Image.PDF {
 			set { m_Settings.Allowed = value; }
 		}
 
+		/// <summary>
+		/// Reads what SerializeSettings wrote; an empty or unreadable stream gives the defaults.
+		/// </summary>
+		public void DeserializeSettings(Stream input) {
+			using (GALRANIA.Common.Deserializer des= new GALRANIA.Common.Deserializer(input)) {
+				try {
+					int version= des.ReadInt32();
+					if (0 != version) {
+						throw new Exception("Deserialization: Unexpected version.");
+					}
+					UserPassword= des.ReadPassword();
+					OwnerPassword= des.ReadPassword();
+					Allowed= (PdfSettings.Permissions) des.ReadInt32();
+				} catch (Exception) {
+					PdfSettings defaults= new PdfSettings();
+					UserPassword= defaults.UserPassword;
+					OwnerPassword= defaults.OwnerPassword;
+					Allowed= defaults.Allowed;
+				}
+			}
+		}
+
+		public void SerializeSettings(Stream output) {
+			using (GALRANIA.Common.Serializer ser= new GALRANIA.Common.Serializer(output)) {
+				ser.Write(0);
+				ser.WritePassword(UserPassword);
+				ser.WritePassword(OwnerPassword);
+				ser.Write((int) Allowed);
+			}
+		}
+
 		public void Setup(IDictionary<string, string> releaseData, List<IDocument> documents) {
 			Setup(releaseData);
 		}
@@ -93,6 +124,10 @@ namespace CB_Folder.CB_Exporter.Image.PDF {
 		}
 
 // IDocumentOutputConverter -------------------------------------------------------------------
+
+		public void Convert(IDocument document, string outputFileName) {
+			Convert(document, outputFileName, new Dictionary<string, string>(), new List<Bookmark>());
+		}
 
 		public void Convert(IDocument document, string outputFileName, IDictionary<string, string> indexFields, List<Bookmark> bookmarks) {
 			// Pages are numbered from 1 to PageCount. FileMode.Create overwrites an existing file,
