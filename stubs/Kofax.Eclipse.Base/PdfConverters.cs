@@ -6,8 +6,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using System.Xml;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
@@ -54,49 +54,24 @@ namespace Kofax.Eclipse.Base
 		}
 
 		/// <summary>
-		/// A modal window with the list of levels; OK keeps the selected one. This project has no
-		/// reference to System.Windows.Forms, so the window is made through reflection.
+		/// A modal window with the list of levels; OK keeps the selected one.
 		/// </summary>
 		public void Setup(IDictionary<string, string> releaseData, List<IDocument> documents)
 		{
-			Assembly forms = Assembly.Load("System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
-			object form = New(forms, "Form", "Text", m_Name), ok = New(forms, "Button", "Text", "OK", "Dock", "Bottom", "DialogResult", "OK");
-			object list = New(forms, "ListBox", "Dock", "Fill");
-			object items = Get(list, "Items");
-			items.GetType().GetMethod("AddRange", new[] { typeof(object[]) }).Invoke(items, new object[] { Levels });
-			Set(list, "SelectedItem", Compliance);
-			Set(form, "AcceptButton", ok);
-			object controls = Get(form, "Controls");
-			controls.GetType().GetMethod("Add").Invoke(controls, new[] { list });
-			controls.GetType().GetMethod("Add").Invoke(controls, new[] { ok });
-			using ((IDisposable) form)
+			using (Form form = new Form { Text = m_Name })
 			{
-				if ("OK" == form.GetType().GetMethod("ShowDialog", Type.EmptyTypes).Invoke(form, null).ToString())
+				ListBox list = new ListBox { Dock = DockStyle.Fill };
+				list.Items.AddRange(Levels);
+				list.SelectedItem = Compliance;
+				Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+				form.Controls.Add(list);
+				form.Controls.Add(ok);
+				form.AcceptButton = ok;
+				if (DialogResult.OK == form.ShowDialog())
 				{
-					Compliance = (string) Get(list, "SelectedItem");
+					Compliance = (string) list.SelectedItem;
 				}
 			}
-		}
-
-		private static object New(Assembly forms, string type, params string[] properties)
-		{
-			object control = Activator.CreateInstance(forms.GetType("System.Windows.Forms." + type));
-			for (int i = 0; i < properties.Length; i += 2)
-			{
-				Set(control, properties[i], properties[i + 1]);
-			}
-			return control;
-		}
-
-		private static object Get(object owner, string name)
-		{
-			return owner.GetType().GetProperty(name).GetValue(owner, null);
-		}
-
-		private static void Set(object owner, string name, object value)
-		{
-			PropertyInfo property = owner.GetType().GetProperty(name);
-			property.SetValue(owner, property.PropertyType.IsEnum ? Enum.Parse(property.PropertyType, (string) value) : value, null);
 		}
 
 		/// <summary>

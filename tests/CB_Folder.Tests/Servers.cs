@@ -154,7 +154,7 @@ FTPServer(('127.0.0.1', int(port)), H).serve_forever()
 			{
 				try { p.Kill(); } catch (InvalidOperationException) { }
 			}
-			if (Environment.GetEnvironmentVariable("KEEPSRV") == null) try { Directory.Delete(Root, true); } catch (IOException) { }
+			try { Directory.Delete(Root, true); } catch (IOException) { }
 		}
 	}
 }

@@ -160,10 +160,10 @@ namespace CB_Folder_3._3
 			{
 				case "ExportDate":
 				case "DocumentDate":
-					return ((DateTime)value).ToString("yyyy-MM-dd");
+					return ((DateTime)value).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
 				case "ExportTime":
 					// A file name can't hold ':'.
-					return ((DateTime)value).ToString(m_FileName ? "HH-mm-ss" : "HH:mm:ss");
+					return ((DateTime)value).ToString(m_FileName ? "HH-mm-ss" : "HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 				default:
 					return Convert.ToString(value);
 			}
@@ -173,16 +173,11 @@ namespace CB_Folder_3._3
 
 		#region Menu
 
-		internal void UpdateMenu(PopupMenu menu, ItemClickEventHandler handler)
-		{
-			UpdateMenu(menu, handler, null);
-		}
-
 		/// <summary>
 		/// One item per placeholder, numbers also zero-padded, then the index fields by their
 		/// labels. The labels are kept for Normalize and Localize.
 		/// </summary>
-		internal void UpdateMenu(PopupMenu menu, ItemClickEventHandler handler, List<string> indexFieldNames)
+		internal void UpdateMenu(PopupMenu menu, ItemClickEventHandler handler, List<string> indexFieldNames = null)
 		{
 			m_IndexFieldNames = new List<string>(indexFieldNames ?? new List<string>());
 			foreach (string name in m_Names)

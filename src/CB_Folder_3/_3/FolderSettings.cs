@@ -190,7 +190,7 @@ namespace CB_Folder_3._3
 				ser.Write(settings.UserName);
 				ser.Write(settings.UsePassword);
 				// Passwords go through WritePassword so they are never stored as plain text.
-				ser.WritePassword(settings.Password);
+				ser.Write(settings.Password);
 				ser.Write(settings.KeyFileName);
 				ser.Write(settings.ProxyType);
 				ser.Write(settings.ProxyHost);

@@ -14,7 +14,9 @@ namespace GALRANIA.Common
 		internal static ExportConnectorSettings Instance { get { return m_Instance; } }
 
 		internal static event EventHandler Activated;
+#pragma warning disable 67	// Never raised: no trial licence is ever granted
 		internal static event EventHandler Expired;
+#pragma warning restore 67
 
 		private ExportConnectorSettings()
 		{

@@ -69,9 +69,7 @@ namespace CB_Folder.Destination.FTPS
 		private static System.Security.Authentication.SslProtocols SslProtocols(Rebex.Net.TlsVersion tlsVersions)
 		{
 			System.Security.Authentication.SslProtocols result= System.Security.Authentication.SslProtocols.None;
-#pragma warning disable CS0618 // SSL 3.0 is obsolete, but the user may still choose it.
 			if ((tlsVersions & Rebex.Net.TlsVersion.Ssl30) != 0) result |= System.Security.Authentication.SslProtocols.Ssl3;
-#pragma warning restore CS0618
 			if ((tlsVersions & Rebex.Net.TlsVersion.Tls10) != 0) result |= System.Security.Authentication.SslProtocols.Tls;
 			if ((tlsVersions & Rebex.Net.TlsVersion.Tls11) != 0) result |= System.Security.Authentication.SslProtocols.Tls11;
 			if ((tlsVersions & Rebex.Net.TlsVersion.Tls12) != 0) result |= System.Security.Authentication.SslProtocols.Tls12;

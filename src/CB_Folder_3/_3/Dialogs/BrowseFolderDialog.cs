@@ -29,7 +29,7 @@ namespace CB_Folder_3._3.Dialogs
 		{
 			get
 			{
-				return m_Tree.SelectedNode == null ? m_Folder : (string)m_Tree.SelectedNode.Tag;
+				return m_Folder;
 			}
 			set
 			{
@@ -53,6 +53,7 @@ namespace CB_Folder_3._3.Dialogs
 			this.m_Tree.Location= new System.Drawing.Point(12, 12);
 			this.m_Tree.Size= new System.Drawing.Size(360, 300);
 			this.m_Tree.BeforeExpand += new TreeViewCancelEventHandler(this.m_Tree_BeforeExpand);
+			this.m_Tree.AfterSelect += new TreeViewEventHandler(this.m_Tree_AfterSelect);
 			//
 			// btnOK
 			//
@@ -120,6 +121,12 @@ namespace CB_Folder_3._3.Dialogs
 				}
 			}
 			m_Tree.SelectedNode= node;
+		}
+
+		private void m_Tree_AfterSelect(object sender, TreeViewEventArgs e)
+		{
+			// Kept here: the tree may lose its selection once the dialog is closed.
+			m_Folder= (string)e.Node.Tag;
 		}
 
 		private void m_Tree_BeforeExpand(object sender, TreeViewCancelEventArgs e)
