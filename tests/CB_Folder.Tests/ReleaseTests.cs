@@ -95,12 +95,12 @@ namespace CB_Folder.Tests
 			settings.DocumentIndexFileType = new CB_Folder.CB_Exporter.Index.Document.XML.ExporterIndexDocumentXml().Id;
 			Release(settings, MakeBatch("B1"));
 
-			Assert.Equal(new[] { "B1.TXT", "B1_1.PDF", "B1_1.TXT", "B1_1.XML", "B1_2.PDF", "B1_2.TXT", "B1_2.XML", "B1_3.PDF", "B1_3.TXT", "B1_3.XML", "B1_Header.XML" }, Files("ftp"));
+			Assert.Equal(new[] { "B1.TXT", "B1_1.PDF", "B1_1.XML", "B1_1_Text.TXT", "B1_2.PDF", "B1_2.XML", "B1_2_Text.TXT", "B1_3.PDF", "B1_3.XML", "B1_3_Text.TXT", "B1_Header.XML" }, Files("ftp"));
 			string home = Path.Combine(Servers.Home, "ftp");
 			Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(home, "B1_2.PDF")));
 			Assert.Contains("INV2", File.ReadAllText(Path.Combine(home, "B1.TXT")));
 			Assert.Contains("INV3", File.ReadAllText(Path.Combine(home, "B1_3.XML")));
-			Assert.Equal("text of page 1", File.ReadAllText(Path.Combine(home, "B1_1.TXT")).Trim());
+			Assert.Equal("text of page 1", File.ReadAllText(Path.Combine(home, "B1_1_Text.TXT")).Trim());
 		}
 
 		[Fact]

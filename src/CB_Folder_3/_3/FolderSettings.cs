@@ -79,7 +79,7 @@ namespace CB_Folder_3._3
 		internal bool FullTextCreate = false;
 		internal FullTextLevel FullTextFileLevel = FullTextLevel.Document;
 		internal Guid FullTextFileType = new Guid("{61647B3A-4380-438B-8BCB-C771A5D9ACEE}");
-		internal string FullTextFileName = "<BatchName>_<DocumentNumber>";
+		internal string FullTextFileName = "<BatchName>_<DocumentNumber>_Text";
 
 		// The exporters' own settings, keyed by exporter Id.
 		internal IDictionary<Guid, byte[]> ExporterSettings = new Dictionary<Guid, byte[]>();
@@ -190,7 +190,7 @@ namespace CB_Folder_3._3
 				ser.Write(settings.UserName);
 				ser.Write(settings.UsePassword);
 				// Passwords go through WritePassword so they are never stored as plain text.
-				ser.Write(settings.Password);
+				ser.WritePassword(settings.Password);
 				ser.Write(settings.KeyFileName);
 				ser.Write(settings.ProxyType);
 				ser.Write(settings.ProxyHost);

@@ -46,6 +46,7 @@ namespace CB_Folder.Destination.FTPS
 				m_Client.Config.DataConnectionConnectTimeout= m_Client.Config.DataConnectionReadTimeout= timeout * 1000;
 			if (highSpeed)
 			{
+				// Larger blocks per read and write on the data connection.
 				m_Client.Config.TransferChunkSize= 1024 * 1024;
 			}
 			if (!string.IsNullOrEmpty(logFile))
@@ -66,6 +67,9 @@ namespace CB_Folder.Destination.FTPS
 			}
 		}
 
+		/// <summary>
+		/// The chosen versions; none chosen gives None, the system's default.
+		/// </summary>
 		private static System.Security.Authentication.SslProtocols SslProtocols(Rebex.Net.TlsVersion tlsVersions)
 		{
 			System.Security.Authentication.SslProtocols result= System.Security.Authentication.SslProtocols.None;
