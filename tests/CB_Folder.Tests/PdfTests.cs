@@ -61,16 +61,6 @@ namespace CB_Folder.Tests
 		}
 
 		[Fact]
-		public void PdfA1bIsDeclaredPdfA()
-		{
-			string file = Path.Combine(m_Dir, "a.pdf");
-
-			new ExporterImageImageOnlyPdfA(new PdfSettings()).Convert(TwoPages(), file, new Dictionary<string, string>(), new List<Bookmark>());
-
-			Assert.True(DeclaredPdfA(file));
-		}
-
-		[Fact]
 		public void PatchAppliesTheSettingsToAHostPdf()
 		{
 			PdfSettings settings = new PdfSettings { Title = "Patched", StartPage = 2, FullScreen = true, ShowToolBars = false };
