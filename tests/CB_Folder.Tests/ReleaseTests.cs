@@ -86,6 +86,33 @@ namespace CB_Folder.Tests
 			return names.ToArray();
 		}
 
+		private static string SavedHost(ExportConnector connector)
+		{
+			using (MemoryStream stream = new MemoryStream())
+			{
+				connector.SerializeSettings(stream);
+				stream.Position = 0;
+				return FolderSettings.Deserialize(stream).Host;
+			}
+		}
+
+		[Fact]
+		public void SetupKeepsTheEditsOnlyOnOK()
+		{
+			ExportConnector connector = new ExportConnector();
+			foreach (string button in new[] { "btnCancel", "btnOK" })
+			{
+				Ui.OnNextForm(form =>
+				{
+					Ui.Field<DevExpress.XtraEditors.TextEdit>(form, "txtHost").Text = "127.0.0.1";
+					Ui.Field<DevExpress.XtraEditors.TextEdit>(form, "txtUserName").Text = Servers.User;
+					Ui.Field<DevExpress.XtraEditors.SimpleButton>(form, button).PerformClick();
+				});
+				Assert.Equal("btnOK" == button, connector.Setup(s_HostExporters, new Job(), new Dictionary<string, string>(), new Application()));
+				Assert.Equal("btnOK" == button ? "127.0.0.1" : string.Empty, SavedHost(connector));
+			}
+		}
+
 		[Fact]
 		public void ReleaseOverFtpWritesEveryChosenFilePerDocument()
 		{
