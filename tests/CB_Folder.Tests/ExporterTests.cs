@@ -96,6 +96,23 @@ namespace CB_Folder.Tests
 			Assert.Equal(pdfA, Encoding.ASCII.GetString(System.IO.File.ReadAllBytes(File("1.pdf"))).Contains("<pdfaid:part>1</pdfaid:part>"));
 		}
 
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void StdPdfWithThePdfAFlavourWritesTheComplianceOfItsSettings(bool pdfA)
+		{
+			ExporterImagePdfStd exporter = new ExporterImagePdfStd();
+			MemoryStream settings = new MemoryStream();
+			SettingsStd.Serialize(settings, new PdfSettings { Flavour = new ExporterImageImageOnlyPdfA().Id, Compliance = pdfA ? PdfWriter.Compliance.PdfA1b : PdfWriter.Compliance.Pdf });
+			settings.Position = 0;
+			exporter.DeserializeSettings(settings);
+
+			exporter.StartBatch(m_Batch, new List<IExporter>(), new Dictionary<string, string>(), new Kofax.Eclipse.Base.Application(), m_Start, m_Dir, string.Empty, string.Empty);
+			exporter.Document(m_Batch.GetDocument(1), new Dictionary<string, string>(), File("1.pdf"), File("1.pdf"));
+
+			Assert.Equal(pdfA, Encoding.ASCII.GetString(System.IO.File.ReadAllBytes(File("1.pdf"))).Contains("<pdfaid:part>1</pdfaid:part>"));
+		}
+
 		[Fact]
 		public void TiffPerBatchHoldsEveryPageOfBothDocuments()
 		{

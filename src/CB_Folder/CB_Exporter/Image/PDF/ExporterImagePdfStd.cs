@@ -85,7 +85,7 @@ namespace CB_Folder.CB_Exporter.Image.PDF {
 			}
 
 			if (new ExporterImageImageOnlyPdfA().Id.Equals(m_Settings.Flavour)) {
-				m_DocumentConverter= new ExporterImageImageOnlyPdfA(m_Settings);
+				m_DocumentConverter= new ExporterImageImageOnlyPdfA(m_Settings) { Compliance= m_Settings.Compliance };
 				return;
 			}
 
