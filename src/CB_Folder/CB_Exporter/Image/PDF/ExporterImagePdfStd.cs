@@ -144,8 +144,14 @@ namespace CB_Folder.CB_Exporter.Image.PDF {
 		public void EndBatch(ReleaseResult result) {
 			if (ReleaseResult.OK == result && !String.IsNullOrEmpty(m_ImageFileName) && 0 < m_WholeBatch.PageCount) {
 				m_WholeBatch.Certify();
+				ExporterImageImageOnlyPdf pdfImageOnly= m_DocumentConverter as ExporterImageImageOnlyPdf;
+				ExporterImageImageOnlyPdfA pdfImageOnlyA= m_DocumentConverter as ExporterImageImageOnlyPdfA;
 				ExporterImageProtectedPdf pdfProtected= m_DocumentConverter as ExporterImageProtectedPdf;
-				if (null != pdfProtected) {
+				if (null != pdfImageOnly) {
+					pdfImageOnly.Convert(m_WholeBatch, m_ImageTempFileName, m_IndexFields, m_Bookmarks);
+				} else if (null != pdfImageOnlyA) {
+					pdfImageOnlyA.Convert(m_WholeBatch, m_ImageTempFileName, m_IndexFields, m_Bookmarks);
+				} else if (null != pdfProtected) {
 					pdfProtected.Convert(m_WholeBatch, m_ImageTempFileName, m_IndexFields, m_Bookmarks);
 				} else {
 					m_DocumentConverter.Convert(m_WholeBatch, m_ImageTempFileName);

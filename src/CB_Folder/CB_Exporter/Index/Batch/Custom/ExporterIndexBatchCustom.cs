@@ -122,6 +122,7 @@ namespace CB_Folder.CB_Exporter.Index.Batch.Custom
             // Reset per batch so the next batch gets its own header; Document relies on this flag
             // to evaluate header and footer exactly once.
             m_HeaderWritten = false;
+            m_FooterValue = null;
         }
 
         public void Document(Kofax.Eclipse.Base.IDocument document, string localImageFileName, string remoteImageFileName)
