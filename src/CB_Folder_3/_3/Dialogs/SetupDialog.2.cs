@@ -104,6 +104,7 @@ namespace CB_Folder_3._3.Dialogs
 		private void btnImageFileType_Click(object sender, System.EventArgs e)
 		{
 			Setup((CB_Folder.CB_Exporter.ICBExporter)lstImageFileType.SelectedItem);
+			UpdateSampleImageFileName();
 		}
 
 		private void txtImageFileName_EditValueChanged(object sender, System.EventArgs e)
@@ -186,6 +187,7 @@ namespace CB_Folder_3._3.Dialogs
 		private void btnBatchHeaderType_Click(object sender, System.EventArgs e)
 		{
 			Setup((CB_Folder.CB_Exporter.ICBExporter)lstBatchHeaderType.SelectedItem);
+			UpdateSampleBatchHeaderName();
 		}
 
 		private void txtBatchHeaderName_EditValueChanged(object sender, System.EventArgs e)

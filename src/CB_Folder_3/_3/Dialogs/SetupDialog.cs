@@ -820,7 +820,7 @@ namespace CB_Folder_3._3.Dialogs
         /// </summary>
         protected override void WndProc(ref Message msg)
         {
-            if (msg.Msg == WM_SYSCOMMAND && msg.WParam.ToInt32() == SC_MAXIMIZE)
+            if (msg.Msg == WM_SYSCOMMAND && (msg.WParam.ToInt32() & 0xFFF0) == SC_MAXIMIZE)
             {
                 Location = Screen.PrimaryScreen.WorkingArea.Location;
                 // The working area is never larger than the screen bounds, so this width stays
