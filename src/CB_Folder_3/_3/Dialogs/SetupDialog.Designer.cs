@@ -1,12 +1,9 @@
-using GALRANIA;
 using DevExpress.XtraEditors;
-using DevExpress.XtraTreeList.Nodes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
-using System.Management;
 using System.Text;
 
 namespace CB_Folder_3._3.Dialogs

@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 
 using Rebex.Net;
 
-using CB;
 using CB_Folder.Common.Extensions;
 
 using Kofax.Eclipse.Base;
