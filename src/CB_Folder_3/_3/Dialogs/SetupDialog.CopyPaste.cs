@@ -56,15 +56,15 @@ namespace CB_Folder_3._3.Dialogs
 
 		private void DeserializeExportersSettings(IDictionary<Guid, byte[]> expressExportersSettings)
 		{
-			foreach (IExporter icExporter in m_Exporters)
+			foreach (IExporter exporter in m_Exporters)
 			{
 				// Exporters with no entry in the pasted data keep their current settings; entries
 				// for unknown Ids are ignored.
-				if (expressExportersSettings.ContainsKey(icExporter.Id))
+				if (expressExportersSettings.ContainsKey(exporter.Id))
 				{
-					using (var stream = new MemoryStream(expressExportersSettings[icExporter.Id]))
+					using (var stream = new MemoryStream(expressExportersSettings[exporter.Id]))
 					{
-						icExporter.DeserializeSettings(stream);
+						exporter.DeserializeSettings(stream);
 					}
 				}
 			}

@@ -24,8 +24,8 @@ namespace CB_Folder.CB_Exporter.Image.PDF {
 		/// and ignore writes.
 		/// </summary>
 		internal PdfWriter.Compliance Compliance {
-			get { ExporterImageImageOnlyPdfA pdfa1b= m_Exporter as ExporterImageImageOnlyPdfA; return null == pdfa1b ? PdfWriter.Compliance.Pdf : pdfa1b.Compliance; }
-			set { ExporterImageImageOnlyPdfA pdfa1b= m_Exporter as ExporterImageImageOnlyPdfA; if (null != pdfa1b) { pdfa1b.Compliance= value; } }
+			get { ExporterImageImageOnlyPdfA pdfImageOnlyA= m_Exporter as ExporterImageImageOnlyPdfA; return null == pdfImageOnlyA ? PdfWriter.Compliance.Pdf : pdfImageOnlyA.Compliance; }
+			set { ExporterImageImageOnlyPdfA pdfImageOnlyA= m_Exporter as ExporterImageImageOnlyPdfA; if (null != pdfImageOnlyA) { pdfImageOnlyA.Compliance= value; } }
 		}
 
 		internal Flavour(String label, IExporterEx exporter, IJob job, IDictionary<String, String> releaseData) {
@@ -39,8 +39,8 @@ namespace CB_Folder.CB_Exporter.Image.PDF {
 			if (releaseData.ContainsKey("CurrentBatchName")) {
 				IBatch batch= job.GetBatch(releaseData["CurrentBatchName"]);
 				if (null != batch && 0 < batch.DocumentCount) {
-					for (int page= 1; page <= batch.DocumentCount; page++) {
-						m_Documents.Add(batch.GetDocument(page));
+					for (int documentNumber= 1; documentNumber <= batch.DocumentCount; documentNumber++) {
+						m_Documents.Add(batch.GetDocument(documentNumber));
 					}
 					m_ReleaseData.Add("document_name_format", "Document {0}");
 					if (releaseData.ContainsKey("CurrentDocumentNumber")) {

@@ -31,19 +31,19 @@ namespace CB_Folder.CB_Exporter.Index.Batch.Custom
 
         public void DeserializeSettings(System.IO.Stream input)
         {
-            using (GALRANIA.Common.Deserializer file = new GALRANIA.Common.Deserializer(input))
+            using (GALRANIA.Common.Deserializer des = new GALRANIA.Common.Deserializer(input))
             {
                 try
                 {
-                    int version = file.ReadInt32();
+                    int version = des.ReadInt32();
 
                     if (version == 0)
                     {
-                        m_FileExtension = file.ReadString();
-                        m_Encoding = (TxtCustomDoc.Encoding)file.ReadInt32();
-                        m_Header = file.ReadString();
-                        m_Content = file.ReadString();
-                        m_Footer = file.ReadString();
+                        m_FileExtension = des.ReadString();
+                        m_Encoding = (TxtCustomDoc.Encoding)des.ReadInt32();
+                        m_Header = des.ReadString();
+                        m_Content = des.ReadString();
+                        m_Footer = des.ReadString();
                     }
                     else
                     {
@@ -66,17 +66,17 @@ namespace CB_Folder.CB_Exporter.Index.Batch.Custom
 
         public void SerializeSettings(System.IO.Stream output)
         {
-            using (GALRANIA.Common.Serializer file = new GALRANIA.Common.Serializer(output))
+            using (GALRANIA.Common.Serializer ser = new GALRANIA.Common.Serializer(output))
             {
                 // The field order written below must match the read order for version 0 in
                 // DeserializeSettings; adding a field needs a new version number handled there.
                 int version = 0;
-                file.Write(version);
-                file.Write(m_FileExtension);
-                file.Write((int)m_Encoding);
-                file.Write(m_Header);
-                file.Write(m_Content);
-                file.Write(m_Footer);
+                ser.Write(version);
+                ser.Write(m_FileExtension);
+                ser.Write((int)m_Encoding);
+                ser.Write(m_Header);
+                ser.Write(m_Content);
+                ser.Write(m_Footer);
             }
         }
 
@@ -143,18 +143,18 @@ namespace CB_Folder.CB_Exporter.Index.Batch.Custom
                 // The header and footer are both evaluated here, at the first document, so
                 // batch-level placeholders in either one see that first document's image name and
                 // index values.
-                string result = CB_Folder_3._3.EvaluateBatchHeader.Instance.Evaluate(m_Header, remoteImageFileName, m_Batch.Name, m_Batch.DocumentCount, m_BatchPageCount, m_BatchSheetCount, m_ExportStart, dataValues);
+                string header = CB_Folder_3._3.EvaluateBatchHeader.Instance.Evaluate(m_Header, remoteImageFileName, m_Batch.Name, m_Batch.DocumentCount, m_BatchPageCount, m_BatchSheetCount, m_ExportStart, dataValues);
 
                 m_FooterValue = CB_Folder_3._3.EvaluateBatchHeader.Instance.Evaluate(m_Footer, remoteImageFileName, m_Batch.Name, m_Batch.DocumentCount, m_BatchPageCount, m_BatchSheetCount, m_ExportStart, dataValues);
 
-                m_Doc.Append(result);
+                m_Doc.Append(header);
             }
 
-            string process = CB_Folder_3._3.EvaluateDocumentContent.Instance.Evaluate(m_Content, m_Batch.Name, m_ExportStart, remoteImageFileName
+            string content = CB_Folder_3._3.EvaluateDocumentContent.Instance.Evaluate(m_Content, m_Batch.Name, m_ExportStart, remoteImageFileName
                 , localImageFileName
                 , document.Number, document.PageCount, dataValues);
 
-            m_Doc.Append(process);
+            m_Doc.Append(content);
         }
 
         public void EndBatch(Kofax.Eclipse.Base.ReleaseResult result)
