@@ -19,19 +19,19 @@ namespace CB_Folder_3._3.Dialogs
 
 		private void lstImageFileLevel_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			// Index 0 disables both index-file groups and indices 1 and 2 enable them. Any other
+			// Batch disables both index-file groups and Document and Page enable them. Any other
 			// index leaves them unchanged, but the sample is still refreshed.
 			switch (lstImageFileLevel.SelectedIndex)
 			{
-				case 0:
+				case (int)FolderSettings.ImageLevel.Batch:
 					grpBatchIndexFile.Enabled = false;
 					grpDocumentIndexFile.Enabled = false;
 					break;
-				case 1:
+				case (int)FolderSettings.ImageLevel.Document:
 					grpBatchIndexFile.Enabled = true;
 					grpDocumentIndexFile.Enabled = true;
 					break;
-				case 2:
+				case (int)FolderSettings.ImageLevel.Page:
 					grpBatchIndexFile.Enabled = true;
 					grpDocumentIndexFile.Enabled = true;
 					break;
@@ -626,8 +626,8 @@ namespace CB_Folder_3._3.Dialogs
 
 		private void lstProtocol_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			// TLS versions can only be chosen for protocol indices 1 and 2.
-			lblTlsVersions.Enabled = lstTlsVersions.Enabled = ((1 == lstProtocol.SelectedIndex) || (2 == lstProtocol.SelectedIndex));
+			// TLS versions can only be chosen for the two FTPS protocols.
+			lblTlsVersions.Enabled = lstTlsVersions.Enabled = (((int)CB_Folder.Destination.Protocol.FtpsExplicit == lstProtocol.SelectedIndex) || ((int)CB_Folder.Destination.Protocol.FtpsImplicit == lstProtocol.SelectedIndex));
 			// Clearing the items can reset the selection, so the old index is saved first and
 			// restored only if it still fits the new list, or else set to 0.
 			int proxyIndex = lstProxyType.SelectedIndex;
@@ -657,11 +657,11 @@ namespace CB_Folder_3._3.Dialogs
 			lstProxyType.SelectedIndex = (proxyIndex < lstProxyType.Properties.Items.Count) ? proxyIndex : 0;
 
 			// Password options are enabled only when the last protocol entry is selected. For any
-			// other protocol the choice is forced back to index 0.
+			// other protocol the choice is forced back to the password.
 			lstFtpPassword.Enabled = (lstProtocol.Properties.Items.Count - 1 == lstProtocol.SelectedIndex);
 			if (!lstFtpPassword.Enabled)
 			{
-				lstFtpPassword.SelectedIndex = 0;
+				lstFtpPassword.SelectedIndex = (int)FtpPasswordType.Password;
 			}
 		}
 

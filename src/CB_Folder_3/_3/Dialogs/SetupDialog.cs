@@ -211,12 +211,10 @@ namespace CB_Folder_3._3.Dialogs
         {
             get
             {
-                TlsVersion result;
                 // The integer from ListChecked is cast straight to TlsVersion, and CheckList takes
                 // the same integer back. The values behind lstTlsVersions therefore have to be
                 // TlsVersion values.
-                result = (TlsVersion)lstTlsVersions.ListChecked();
-                return result;
+                return (TlsVersion)lstTlsVersions.ListChecked();
             }
             set
             {
@@ -241,13 +239,13 @@ namespace CB_Folder_3._3.Dialogs
         {
             get
             {
-                // Index 0 of the radio group means password login. Any other index, including no
-                // selection, reads as false.
-                return lstFtpPassword.SelectedIndex == 0;
+                // The password item of the radio group means password login. Any other index,
+                // including no selection, reads as false.
+                return lstFtpPassword.SelectedIndex == (int)FtpPasswordType.Password;
             }
             set
             {
-                lstFtpPassword.SelectedIndex = value ? 0 : 1;
+                lstFtpPassword.SelectedIndex = value ? (int)FtpPasswordType.Password : (int)FtpPasswordType.KeyFile;
             }
         }
 
