@@ -428,7 +428,7 @@ namespace CB_Folder_3._3.Dialogs
 
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
-			// No need to add more specneific validation - the dialog will not be closed if an exception is thrown in Save()
+			// No need to add more specific validation - the dialog will not be closed if an exception is thrown in Save()
 			DialogResult = System.Windows.Forms.DialogResult.None;
 
 			try
